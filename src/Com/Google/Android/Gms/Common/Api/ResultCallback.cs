@@ -1,0 +1,12 @@
+using UnityEngine;
+
+namespace Com.Google.Android.Gms.Common.Api
+{
+    /// <summary>
+    /// R is constrained to Result, so onResult can always read a Status.
+    /// </summary>
+    public interface ResultCallback<R> where R : global::Com.Google.Android.Gms.Common.Api.Result
+    {
+        void onResult(R arg_Result_1);
+    }
+}

@@ -1,0 +1,7 @@
+namespace GooglePlayGames.BasicApi.Multiplayer
+{
+    /// <summary>
+    /// The bool tells the handler whether the match should be launched automatically.
+    /// </summary>
+    public delegate void MatchDelegate(TurnBasedMatch match, bool shouldAutoLaunch);
+}

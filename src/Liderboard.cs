@@ -1,0 +1,8 @@
+using System.Collections; using System.Collections.Generic;using
+UnityEngine;using GooglePlayGames;using UnityEngine.SocialPlatforms;
+public class Liderboard : MonoBehaviour{private static bool created = false;void Awake(){if (!created){
+DontDestroyOnLoad(this.gameObject);created = true;}PlayGamesPlatform.Activate();Social.localUser
+.Authenticate((bool success) =>{;});}public void Lidertablogoster()
+{Social.ReportScore(PlayerPrefs.GetInt("Highscore", 0),
+"YOUR_LEADERBOARD_ID", (bool success) =>{;});Social.ShowLeaderboardUI();} public void Liderskorgonder()          {Social.ReportScore(PlayerPrefs.GetInt(
+"Highscore", 0), "YOUR_LEADERBOARD_ID",(bool success) =>  {   ; });            }}
