@@ -10,7 +10,7 @@ public class Anamenulevelayar : MonoBehaviour
     void Start()
     {
         leveltext = this.transform.Find("Level").gameObject;
-        level = PlayerPrefs.GetInt("Level");
+        level = PlayerPrefs.GetInt("Level", 1);
         leveltext.GetComponent<TextMesh>().text = "Level: " + level.ToString();
     }
 

@@ -1,0 +1,61 @@
+// Stand-in for the Google Mobile Ads plug-in: an interstitial loads at once and prints when shown.
+using System;
+
+namespace GoogleMobileAds.Api
+{
+    public static class MobileAds
+    {
+        public static void Initialize(string appId)
+        {
+        }
+    }
+
+    public class AdRequest
+    {
+        public class Builder
+        {
+            public AdRequest Build()
+            {
+                return new AdRequest();
+            }
+        }
+    }
+
+    public class InterstitialAd
+    {
+        bool loaded;
+
+        public InterstitialAd(string adUnitId)
+        {
+        }
+
+        public void LoadAd(AdRequest request)
+        {
+            loaded = true;
+        }
+
+        public bool IsLoaded()
+        {
+            return loaded;
+        }
+
+        public void Show()
+        {
+            Console.WriteLine("ad shown");
+            loaded = false;
+        }
+
+        public void Destroy()
+        {
+            loaded = false;
+        }
+    }
+
+    public class AdFailedToLoadEventArgs : EventArgs
+    {
+    }
+
+    public class CustomNativeEventArgs : EventArgs
+    {
+    }
+}

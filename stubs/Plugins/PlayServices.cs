@@ -1,0 +1,26 @@
+// Stand-in for the Play services types that src/Com names; no job uses them, so they are empty.
+namespace Com.Google.Android.Gms.Common.Api
+{
+    public class Status
+    {
+    }
+
+    public class PendingResult<R>
+    {
+    }
+
+    public class GoogleApiClient
+    {
+    }
+}
+
+namespace Com.Google.Android.Gms.Games.Stats
+{
+    public class PlayerStats
+    {
+    }
+
+    public class Stats_LoadPlayerStatsResultObject
+    {
+    }
+}
