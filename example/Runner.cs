@@ -21,8 +21,7 @@ namespace Example
             started = true;
             Scenes.Register();
             SceneManager.LoadScene("Anamenu");
-            Engine.Step();
-            Engine.Step();
+            Wait(0.06f);
         }
 
         /// <summary>Runs one typed command; false once the game has quit.</summary>
@@ -77,8 +76,11 @@ namespace Example
             {
                 Console.WriteLine(Usage);
             }
-            // A scene that has just loaded gets its first frame, so its scripts have started.
-            if (SceneManager.loads != loads && !Application.quitting) Engine.Step();
+            // A scene that has just loaded gets its first two frames, so its scripts and what they made have started.
+            for (int i = 0; i < 2 && SceneManager.loads != loads && !Application.quitting; i++)
+            {
+                Engine.Step();
+            }
             return !Application.quitting;
         }
 
