@@ -99,7 +99,7 @@ namespace Example
 
         static void Press(string name, string other)
         {
-            Vector3? from = OnScreen(name), to = OnScreen(other);
+            Vector3? from = OnScreen(name), to = from == null ? null : OnScreen(other);
             if (from != null && to != null) Press(from.Value, to.Value);
         }
 
@@ -145,7 +145,7 @@ namespace Example
                 GameObject y = x == null ? null : First(b, g => g != x && !Touched(x).Contains(g));
                 if (y == null)
                 {
-                    Console.WriteLine("no " + b + " to touch a " + a);
+                    Console.WriteLine(x == null ? "no " + a : "no " + b + " to touch a " + a);
                     return;
                 }
                 Touched(x).Add(y);
