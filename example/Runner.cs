@@ -21,6 +21,7 @@ namespace Example
             started = true;
             Scenes.Register();
             SceneManager.LoadScene("Anamenu");
+            // One step loads the scene, two more start its scripts and what they made.
             Wait(0.06f);
         }
 

@@ -234,12 +234,17 @@ namespace UnityEngine
         public static void SetInt(string key, int value)
         {
             Values[key] = value;
-            File.WriteAllLines(file, values.Select(p => p.Key + "=" + p.Value));
+            Save();
         }
 
         public static void DeleteAll()
         {
             Values.Clear();
+            Save();
+        }
+
+        static void Save()
+        {
             File.WriteAllLines(file, values.Select(p => p.Key + "=" + p.Value));
         }
     }
