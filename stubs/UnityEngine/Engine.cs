@@ -98,8 +98,8 @@ namespace UnityEngine
             {
                 k.destroyed = true;
             }
-            behaviours.RemoveAll(m => m.gameObject == g);
-            asleep.RemoveAll(m => m.gameObject == g);
+            behaviours.RemoveAll(m => m == null);
+            asleep.RemoveAll(m => m == null);
             foreach (Transform child in g.transform.children.ToList())
             {
                 Remove(child.gameObject);
