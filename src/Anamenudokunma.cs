@@ -47,6 +47,7 @@ public class Anamenudokunma : MonoBehaviour {
                     {                     
                         // Level falls back to 1 when nothing is saved, so a first run goes to the
                         // intro scene.
+                        Level = PlayerPrefs.GetInt("Level", 1);
                         if (Level == 1)
                         {
                             SceneManager.LoadScene("Tanitim");

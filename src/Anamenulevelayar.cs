@@ -37,7 +37,7 @@ public class Anamenulevelayar : MonoBehaviour
             {
                 Vector2 wp2 = Camera.main.ScreenToWorldPoint(Input.mousePosition);
                 RaycastHit2D hit2 = Physics2D.Raycast(wp2, Vector2.zero);
-                if (hit2.collider == null)
+                if (hit2.collider == null || hit2.collider.gameObject.name != Butondokunmailk.name)
                 {
                     return;
                 }

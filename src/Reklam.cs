@@ -9,6 +9,7 @@ public class Reklam : MonoBehaviour
   string uygulamakimligi;
   string reklamkimligi;
   int reklamsayi;
+  bool yuklenemedi;
   public float reklamgecikmesuresi;
   public float reklamgelmearaligimin;
   public float reklamgelmearaligimax;
@@ -21,6 +22,10 @@ reklamkimligi="YOUR_ADMOB_INTERSTITIAL_AD_UNIT_ID";
 
     DontDestroyOnLoad(this.gameObject);
     created = true;
+  }
+  else
+  {
+    DestroyImmediate(this.gameObject);
   }
 
 }
@@ -40,6 +45,8 @@ reklamkimligi="YOUR_ADMOB_INTERSTITIAL_AD_UNIT_ID";
         reklamObjesi.Destroy();
     }
     /*Burada reklam kimligi veriliyor*/ reklamObjesi =new  InterstitialAd(reklamkimligi);
+    yuklenemedi=false;
+    reklamObjesi.OnAdFailedToLoad += (sender, args) => yuklenemedi=true;
     AdRequest istek =new AdRequest.Builder().Build();
     reklamObjesi.LoadAd(istek);
     }
@@ -58,7 +65,7 @@ reklamkimligi="YOUR_ADMOB_INTERSTITIAL_AD_UNIT_ID";
      }
     IEnumerator Goster() {
       while(!reklamObjesi.IsLoaded())
-      {yield return null; }
+      {if(yuklenemedi){Reklamcek();yield break;} yield return null; }
  reklamObjesi.Show();Reklamcek();
 }
 }

@@ -276,7 +276,11 @@ public class JobTests
         Assert.Equal(1, PlayerPrefs.GetInt("reklamsayi"));
         Assert.False(GameEndShowsAnAd());
         Assert.Equal(2, PlayerPrefs.GetInt("reklamsayi"));
+        GoogleMobileAds.Api.InterstitialAd.offline = true;
         Assert.True(GameEndShowsAnAd());
+        GoogleMobileAds.Api.InterstitialAd.offline = false;
+        // The next ad is due while its load has failed: it is asked for again, and the one after shows.
+        Assert.Equal(new[] { false, false, false, true }, Enumerable.Range(0, 4).Select(i => GameEndShowsAnAd()));
     }
 
     [Fact]

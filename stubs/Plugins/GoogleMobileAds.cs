@@ -1,4 +1,4 @@
-// Stand-in for the Google Mobile Ads plug-in: an interstitial loads at once and prints when shown.
+// Stand-in for the Google Mobile Ads plug-in: an interstitial loads at once (or, while offline is set, fails to) and prints when shown.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -23,7 +23,11 @@ namespace GoogleMobileAds.Api
 
     public class InterstitialAd
     {
+        /// <summary>Set by a test: loads fail, as with no network.</summary>
+        public static bool offline;
         bool loaded;
+
+        public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
 
         public InterstitialAd(string adUnitId)
         {
@@ -31,7 +35,8 @@ namespace GoogleMobileAds.Api
 
         public void LoadAd(AdRequest request)
         {
-            loaded = true;
+            loaded = !offline;
+            if (offline && OnAdFailedToLoad != null) OnAdFailedToLoad(this, new AdFailedToLoadEventArgs());
         }
 
         public bool IsLoaded()

@@ -32,6 +32,11 @@ namespace UnityEngine
             return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this);
         }
 
+        public static void DestroyImmediate(Object o)
+        {
+            Engine.Remove(o);
+        }
+
         public static void Destroy(Object o)
         {
             Destroy(o, 0);
