@@ -42,8 +42,8 @@ public class Dairegiris : MonoBehaviour
                 gamecontrol.GetComponent<Puanolustur>().cisimpuanlarikonum = bitiskonum;
                 gamecontrol.GetComponent<Puanolustur>().gelenrenk = 1;
                 gamecontrol.GetComponent<Puanolustur>().Puanuret();
-                GameObject ge = Instantiate(daireefektbeyaz, new Vector2(transform.position.x, transform.position.y), Quaternion.identity);
-                ge.transform.localScale = new Vector3(Daireboyut.x / 10, Daireboyut.x / 10, Daireboyut.x / 10 );
+                GameObject efekt = Instantiate(daireefektbeyaz, new Vector2(transform.position.x, transform.position.y), Quaternion.identity);
+                efekt.transform.localScale = new Vector3(Daireboyut.x / 10, Daireboyut.x / 10, Daireboyut.x / 10 );
 
                 other.GetComponent<Rigidbody2D>().drag = 0.16f;
                 Destroy(transform.parent.gameObject);
@@ -67,8 +67,8 @@ public class Dairegiris : MonoBehaviour
                 gamecontrol.GetComponent<Puanolustur>().cisimpuanlarikonum = bitiskonum;
                 gamecontrol.GetComponent<Puanolustur>().gelenrenk = 2;
                 gamecontrol.GetComponent<Puanolustur>().Puanuret();
-                GameObject ge = Instantiate(daireefektkirmizi, new Vector2(transform.position.x, transform.position.y), Quaternion.identity);
-                ge.transform.localScale = new Vector3(Daireboyut.x / 10, Daireboyut.x / 10, Daireboyut.x / 10 );
+                GameObject efekt = Instantiate(daireefektkirmizi, new Vector2(transform.position.x, transform.position.y), Quaternion.identity);
+                efekt.transform.localScale = new Vector3(Daireboyut.x / 10, Daireboyut.x / 10, Daireboyut.x / 10 );
                 
                 other.GetComponent<Rigidbody2D>().drag = 0.16f;
                 Destroy(transform.parent.gameObject);

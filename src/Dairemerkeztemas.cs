@@ -40,8 +40,8 @@ public class Dairemerkeztemas : MonoBehaviour
                 gamecontrol.GetComponent<Puanolustur>().cisimpuanlarikonum = bitiskonum;
                 gamecontrol.GetComponent<Puanolustur>().gelenrenk = 1;
                 gamecontrol.GetComponent<Puanolustur>().Puanuret();
-                GameObject en = Instantiate(noktaefektbeyaz, new Vector2(transform.position.x, transform.position.y), Quaternion.identity);
-                en.transform.localScale = new Vector3(Daireboyut.x / 10, Daireboyut.x / 10, Daireboyut.x / 10 );
+                GameObject efekt = Instantiate(noktaefektbeyaz, new Vector2(transform.position.x, transform.position.y), Quaternion.identity);
+                efekt.transform.localScale = new Vector3(Daireboyut.x / 10, Daireboyut.x / 10, Daireboyut.x / 10 );
             }
 
             else if(gameObject.CompareTag("Dairemerkezkirmizi"))
@@ -50,8 +50,8 @@ public class Dairemerkeztemas : MonoBehaviour
                 gamecontrol.GetComponent<Puanolustur>().cisimpuanlarikonum = bitiskonum;
                 gamecontrol.GetComponent<Puanolustur>().gelenrenk = 2;
                 gamecontrol.GetComponent<Puanolustur>().Puanuret();
-                GameObject ek = Instantiate(noktaefektkirmizi, new Vector2(transform.position.x, transform.position.y), Quaternion.identity);
-                ek.transform.localScale = new Vector3(Daireboyut.x / 10, Daireboyut.x / 10, Daireboyut.x / 10 );
+                GameObject efekt = Instantiate(noktaefektkirmizi, new Vector2(transform.position.x, transform.position.y), Quaternion.identity);
+                efekt.transform.localScale = new Vector3(Daireboyut.x / 10, Daireboyut.x / 10, Daireboyut.x / 10 );
 
             }
             gamecontrol.GetComponent<Levelbitis>().Levelkontrol();

@@ -2,10 +2,10 @@ using UnityEngine;
 
 public class Efektbitir : MonoBehaviour
 {
-   ParticleSystem asd;
+   ParticleSystem efekt;
    private void Start() {
-    asd=GetComponent<ParticleSystem>();
-    asd.Play();
+    efekt=GetComponent<ParticleSystem>();
+    efekt.Play();
     Destroy(gameObject,1);
    }
 }

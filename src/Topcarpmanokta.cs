@@ -44,9 +44,9 @@ public class Topcarpmanokta : MonoBehaviour {
                 // 1 marks a white pop; the red branch passes 2.
                 gamecontrol.GetComponent<Puanolustur>().gelenrenk = 1;
                 gamecontrol.GetComponent<Puanolustur>().Puanuret();             
-                GameObject defectanku = Instantiate(noktaefektbeyaz, new Vector2(transform.position.x, transform.position.y), Quaternion.identity) as GameObject;
+                GameObject efekt = Instantiate(noktaefektbeyaz, new Vector2(transform.position.x, transform.position.y), Quaternion.identity);
                 // The effect is sized from the starting scale, not the shrunken one.
-                defectanku.transform.localScale = new Vector3(Daireboyut.x / 10, Daireboyut.x / 10, Daireboyut.x / 10);
+                efekt.transform.localScale = new Vector3(Daireboyut.x / 10, Daireboyut.x / 10, Daireboyut.x / 10);
                 gamecontrol.GetComponent<Levelbitis>().Levelkontrol();
             }
 		}
@@ -60,8 +60,8 @@ public class Topcarpmanokta : MonoBehaviour {
                 gamecontrol.GetComponent<Puanolustur>().cisimpuanlarikonum = bitiskonum;
                 gamecontrol.GetComponent<Puanolustur>().gelenrenk = 2;
                 gamecontrol.GetComponent<Puanolustur>().Puanuret();          
-                GameObject defectank = Instantiate(noktaefektkirmizi, new Vector2(transform.position.x, transform.position.y), Quaternion.identity) as GameObject;
-                defectank.transform.localScale = new Vector3(Daireboyut.x / 10, Daireboyut.x / 10, Daireboyut.x / 10);
+                GameObject efekt = Instantiate(noktaefektkirmizi, new Vector2(transform.position.x, transform.position.y), Quaternion.identity);
+                efekt.transform.localScale = new Vector3(Daireboyut.x / 10, Daireboyut.x / 10, Daireboyut.x / 10);
                 gamecontrol.GetComponent<Levelbitis>().Levelkontrol();
             }
         }
