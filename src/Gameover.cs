@@ -31,8 +31,8 @@ public class Gameover : MonoBehaviour
         PlayerPrefs.SetInt("Scoretut", 0);
         Sesoynat.GetComponent<Sesoynat>().Yanma();
         gamecontrol.GetComponent<Geritusu>().geritek = false;
-        GameObject Tophepsi = GameObject.FindGameObjectWithTag("Cisimhepsi");
-        Tophepsi.gameObject.GetComponent<Prefabhareket>().enabled=false;
+        GameObject Cisimhepsi = GameObject.FindGameObjectWithTag("Cisimhepsi");
+        Cisimhepsi.gameObject.GetComponent<Prefabhareket>().enabled=false;
 
         Destroy(gamecontrol.gameObject.GetComponent("Topolustur"));
 

@@ -5,18 +5,18 @@ public class Geritusu : MonoBehaviour
   GameObject gamecontrol;
   GameObject Cisimhepsi;
   public GameObject tabloarkageri;
-  GameObject Scoretablo;
+  GameObject Geritablo;
   public bool geritek;
     private void Start() {
       gamecontrol= GameObject.FindGameObjectWithTag("Gamecontrol");
       Cisimhepsi=GameObject.FindGameObjectWithTag("Cisimhepsi");
       geritek=true;
-      Scoretablo=GameObject.FindGameObjectWithTag("Geritablo");
+      Geritablo=GameObject.FindGameObjectWithTag("Geritablo");
     }
     private void Update() {
       if(Input.GetKeyDown(KeyCode.Escape)&&geritek){
       Instantiate(tabloarkageri,new Vector3(0,0,-2),Quaternion.identity);
-      Scoretablo.transform.position=new Vector3(0,0,-2);
+      Geritablo.transform.position=new Vector3(0,0,-2);
       gamecontrol.GetComponent<Topolustur>().Topuretimbitir();
       gamecontrol.GetComponent<Topolustur>().enabled=false;
       Camera.main.GetComponent<Butondokunma>().enabled=true;
