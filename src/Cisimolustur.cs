@@ -153,7 +153,7 @@ public class Cisimolustur : MonoBehaviour
             Noktaobje.transform.parent = Cisimhepsi.gameObject.transform;
         }
 
-        if(kamera.x - (kameradeger+1.8)>=1.100000023841858)
+        if(kamera.x - (kameradeger+1.8)>=1.1f)
         {
             kameradeger = Random.Range(kameradeger+1.8f, kamera.x - 1.1f);
 
