@@ -4,5 +4,5 @@ public class Liderboard : MonoBehaviour{private static bool created = false;void
 DontDestroyOnLoad(this.gameObject);created = true;}PlayGamesPlatform.Activate();Social.localUser
 .Authenticate((bool success) =>{;});}public void Lidertablogoster()
 {Social.ReportScore(PlayerPrefs.GetInt("Highscore", 0),
-"YOUR_LEADERBOARD_ID", (bool success) =>{;});Social.ShowLeaderboardUI();} public void Liderskorgonder()          {Social.ReportScore(PlayerPrefs.GetInt(
-"Highscore", 0), "YOUR_LEADERBOARD_ID",(bool success) =>  {   ; });            }}
+GPGSIds.leaderboard_flippy_ballz, (bool success) =>{;});Social.ShowLeaderboardUI();} public void Liderskorgonder()          {Social.ReportScore(PlayerPrefs.GetInt(
+"Highscore", 0), GPGSIds.leaderboard_flippy_ballz,(bool success) =>  {   ; });            }}
